@@ -19,10 +19,10 @@ namespace LogViewer
     {
       string assemblyPath = info.AssemblyPath;
 
-      DEFAULT_COLOR_FILE = assemblyPath + @"\LogViewer_LogsColorDefault.xml";
-      SETTING_COLOR_FILE = assemblyPath + @"\LogViewer_LogsColor.xml";
-      CATEGORY_SETTING = assemblyPath + @"\LogViewer_CategorySetting.xml";
-      SOURCE_STRING = assemblyPath + @"\LogViewer_SourceSetting.xml";
+      DEFAULT_COLOR_FILE = Path.Combine(assemblyPath, "LogViewer_LogsColorDefault.xml");
+      SETTING_COLOR_FILE = Path.Combine(assemblyPath, "LogViewer_LogsColor.xml");
+      CATEGORY_SETTING = Path.Combine(assemblyPath, "LogViewer_CategorySetting.xml");
+      SOURCE_STRING = Path.Combine(assemblyPath, "LogViewer_SourceSetting.xml");
       // Guarantees the colour settings file exists before first use by seeding it from the
       // defaults file; a missing defaults file makes File.Copy throw here, in the constructor.
       if (!File.Exists(SETTING_COLOR_FILE)){

@@ -45,7 +45,7 @@ namespace LogViewer
             string aPath = myAssembly.Location;
 
             //スコープ名の取得
-            string moduleName = @"\" + myAssembly.ManifestModule.ScopeName;
+            string moduleName = System.IO.Path.DirectorySeparatorChar + myAssembly.ManifestModule.ScopeName;
             //スコープ名を抜いて返す
             string filePath = aPath.Replace(moduleName, "");
             return filePath;
