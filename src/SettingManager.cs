@@ -29,8 +29,8 @@ namespace LogViewer
                 this.categoryDs = fm.GetCategoryDs();
             }
 
-            if (this.soruceDs == null) {
-                this.soruceDs = fm.GetSourceDs();
+            if (this.sourceDs == null) {
+                this.sourceDs = fm.GetSourceDs();
             }
 
         }
@@ -80,7 +80,7 @@ namespace LogViewer
         public string GetSourceValue(string key)
         {
             String ret = String.Empty;
-            DataRow[] rows = soruceDs.Tables[0].Select("Key = '" + EscapeFilterValue(key) + "'");
+            DataRow[] rows = sourceDs.Tables[0].Select("Key = '" + EscapeFilterValue(key) + "'");
             if ((rows != null) && (rows.Length > 0))
             {
                 ret = rows[0][1].ToString();
@@ -105,6 +105,6 @@ namespace LogViewer
 
         private DataSet categoryDs;
 
-        private DataSet soruceDs;
+        private DataSet sourceDs;
     }
 }
