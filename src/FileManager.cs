@@ -22,7 +22,7 @@ namespace LogViewer
       DEFAULT_COLOR_FILE = Path.Combine(assemblyPath, "LogViewer_LogsColorDefault.xml");
       SETTING_COLOR_FILE = Path.Combine(assemblyPath, "LogViewer_LogsColor.xml");
       CATEGORY_SETTING = Path.Combine(assemblyPath, "LogViewer_CategorySetting.xml");
-      SOURCE_STRING = Path.Combine(assemblyPath, "LogViewer_SourceSetting.xml");
+      SOURCE_SETTING = Path.Combine(assemblyPath, "LogViewer_SourceSetting.xml");
       // Guarantees the colour settings file exists before first use by seeding it from the
       // defaults file; a missing defaults file makes File.Copy throw here, in the constructor.
       if (!File.Exists(SETTING_COLOR_FILE)){
@@ -57,7 +57,7 @@ namespace LogViewer
     public DataSet GetSourceDs()
     {
         DataSet ds = new DataSet();
-        ds.ReadXml(this.SOURCE_STRING);
+        ds.ReadXml(this.SOURCE_SETTING);
         return ds;
     }
 
@@ -114,7 +114,7 @@ namespace LogViewer
     private string DEFAULT_COLOR_FILE;
     private string SETTING_COLOR_FILE;
     private string CATEGORY_SETTING;
-    private string SOURCE_STRING;
+    private string SOURCE_SETTING;
 
     private ToolsInformation info = new ToolsInformation();
   }
