@@ -20,8 +20,7 @@ namespace LogViewer
             double d1 = Convert.ToDouble(param1);
             double d2 = Convert.ToDouble(param2);
             // A zero divisor does not throw here; it gives Infinity, or NaN for 0/0.
-            double ret = d1 / d2;
-            return ret;
+            return d1 / d2;
         }
 
         /// <summary>
@@ -34,9 +33,7 @@ namespace LogViewer
         {
             // Follows IEEE rules, so a zero divisor gives Infinity or NaN rather than an
             // exception.
-            double ret = param1 / param2;
-
-            return ret;
+            return param1 / param2;
         }
 
         /// <summary>

@@ -47,8 +47,7 @@ namespace LogViewer
             //スコープ名の取得
             string moduleName = System.IO.Path.DirectorySeparatorChar + myAssembly.ManifestModule.ScopeName;
             //スコープ名を抜いて返す
-            string filePath = aPath.Replace(moduleName, "");
-            return filePath;
+            return aPath.Replace(moduleName, "");
         }
 
         /// <summary>
