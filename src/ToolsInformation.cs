@@ -62,11 +62,11 @@ namespace LogViewer
             //アセンブリ情報の取得
             Assembly myAssembly = Assembly.GetEntryAssembly();
             //アッセンブリの名前とバージョン情報を分離する
-            string[] wk = myAssembly.ManifestModule.Assembly.ToString().Split(new char[] { ',' });
+            string[] fullNameParts = myAssembly.ManifestModule.Assembly.ToString().Split(new char[] { ',' });
 
             version += "[Application]" + System.Environment.NewLine;
-            version += "  " + wk[0] + System.Environment.NewLine;
-            version += "  " + wk[1].Replace(" Version=", "") + System.Environment.NewLine + System.Environment.NewLine;
+            version += "  " + fullNameParts[0] + System.Environment.NewLine;
+            version += "  " + fullNameParts[1].Replace(" Version=", "") + System.Environment.NewLine + System.Environment.NewLine;
 
             return version;
         }
